@@ -1,0 +1,7 @@
+namespace ProductManageSystem.Calculator
+{
+    public interface IOrderCalculator
+    {
+        double GetPrice(int count, double price);
+    }
+}

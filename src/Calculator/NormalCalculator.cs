@@ -1,0 +1,10 @@
+namespace ProductManageSystem.Calculator
+{
+    public class NormalCalculator : IOrderCalculator
+    {
+        public double GetPrice(int count, double price)
+        {
+            return count * price;
+        }
+    }
+}
