@@ -45,7 +45,7 @@ namespace ProductManageSystem.Data
         {
             Product = product;
             _orderIndexOffset = _orderIndexOffset >= MaxOrderIndexOffset ? 0 : _orderIndexOffset;
-            OrderNumber = DateTime.Now.ToString("yyyMMddHHmmssfff") + _orderIndexOffset++;
+            OrderNumber = DateTime.Now.ToString("yyyyMMddHHmmssfff") + _orderIndexOffset++;
             Customer = customer;
 
             OriginalPrice = product.Price * count;
